@@ -212,7 +212,7 @@ namespace TXTRepeat
                                 // Returning here still runs the finally block, which re-enables
                                 // the controls and resets _isStop. Output files not yet written
                                 // for this run are not produced.
-                                AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalSeconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
+                                AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
                                 return;
                             }
                             string str = sr.ReadLine();
@@ -271,7 +271,7 @@ namespace TXTRepeat
                             {
                                 if (_isStop)
                                 {
-                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalSeconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
+                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
                                     return;
                                 }
                                 // Each output line is the text, the separator "----➲", then the
@@ -297,7 +297,7 @@ namespace TXTRepeat
                             {
                                 if (_isStop)
                                 {
-                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalSeconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
+                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
                                     return;
                                 }
                                 sw.WriteLine(item);
@@ -335,7 +335,7 @@ namespace TXTRepeat
                             {
                                 if (_isStop)
                                 {
-                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " " + "去重后耗时:" + DateTime.Now.Subtract(startTime).TotalSeconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
+                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " " + "去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
                                     return;
                                 }
                                 sw.WriteLine(item.Key + "----➲" + item.Value);
@@ -357,7 +357,7 @@ namespace TXTRepeat
                             {
                                 if (_isStop)
                                 {
-                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " " + "去重后耗时:" + DateTime.Now.Subtract(startTime).TotalSeconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
+                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " " + "去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
                                     return;
                                 }
                                 sw.WriteLine(item);
@@ -374,7 +374,7 @@ namespace TXTRepeat
                 lst_Dup = null;
                 // The two figures are all non-empty lines read / repeated lines, summed over every
                 // file.
-                AddLog("恭喜你，全部执行OK 共 " + tAll + "/" + tRepeat + " 条文件去除重复数据，耗时:" + DateTime.Now.Subtract(startTime).TotalSeconds.ToString("0.0000") + "毫秒.", LogStatus.Success);
+                AddLog("恭喜你，全部执行OK 共 " + tAll + "/" + tRepeat + " 条文件去除重复数据，耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Success);
             }
             catch (Exception ex)
             {
