@@ -39,11 +39,6 @@ namespace TXTRepeat.Tests
             Call(handler, null, EventArgs.Empty);
         }
 
-        void Check(string name, bool value)
-        {
-            Get<ButtonBase>(name).GetType().GetProperty("Checked").SetValue(Get<ButtonBase>(name), value);
-        }
-
         ListView Files { get { return Get<ListView>("lv_Files"); } }
         ListBox Log { get { return Get<ListBox>("lb_Log"); } }
 
@@ -90,7 +85,7 @@ namespace TXTRepeat.Tests
 
         void UseOutputFolder()
         {
-            Check("rbtn_Custom", true);
+            Get<RadioButton>("rbtn_Custom").Checked = true;
             Get<TextBox>("tb_CustomPath").Text = dir;
         }
 
@@ -102,6 +97,176 @@ namespace TXTRepeat.Tests
             Assert.Equal(new[] { "序号", "文件名", "路径", "文件大小" }, Files.Columns.Cast<ColumnHeader>().Select(c => c.Text));
             Assert.False(Get<ToolStripButton>("btn_Stop").Enabled);
             Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Get<TextBox>("tb_CustomPath").Text);
+        }
+
+        [Fact]
+        public void AddFileAppendsTxtIgnoresOthersAndRefusesSameName()
+        {
+            string a = Write("a.txt", new string('x', 1536));
+            Call("AddFileToList", a);
+            Call("AddFileToList", Write("b.csv", "b"));
+            Call("AddFileToList", Write(Path.Combine("other", "a.txt"), "a"));
+            Assert.Equal(new[] { "1", "a.txt", a, "1.50 KB" }, Assert.Single(Files.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text));
+            Assert.Contains("文件已存在", (string)Log.Items[0]);
+            Assert.Equal("512.00 Bytes", Main.CountSize(512));
+            Assert.Equal("3.00 MB", Main.CountSize(3 * 1048576));
+            Assert.Equal("2.00 GB", Main.CountSize(2L * 1073741824));
+        }
+
+        [Fact]
+        public void AddFolderTakesTopLevelWhileDropScansRecursively()
+        {
+            Write("top.txt", "t");
+            Write(Path.Combine("sub", "deep.txt"), "d");
+            string loose = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(loose, "l");
+            Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = dir;
+            Answer(() => Click("打开文件夹ToolStripMenuItem_Click"), "OK");
+            Assert.Equal(new[] { "top.txt" }, Files.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+
+            Files.Items.Clear();
+            var data = new DataObject(DataFormats.FileDrop, new[] { dir, loose });
+            Call("lv_Files_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+            File.Delete(loose);
+            Assert.Equal(new[] { "top.txt", "deep.txt", Path.GetFileName(loose) }, Files.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+        }
+
+        [Fact]
+        public void DeleteRemovesSelectedAndRenumbersOrWarnsWhenNoneSelected()
+        {
+            foreach (string n in new[] { "1.txt", "2.txt", "3.txt" }) Call("AddFileToList", Write(n, n));
+            Assert.Equal("提示", Answer(() => Click("btn_Del_Click")));
+            Assert.Equal(3, Files.Items.Count);
+            Files.Items[0].Selected = true;
+            Answer(() => Click("delToolStripMenuItem_Click"));
+            Assert.Equal(new[] { "1 2.txt", "2 3.txt" }, Files.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + " " + i.SubItems[1].Text));
+        }
+
+        [Fact]
+        public void ClearEmptiesListAndLog()
+        {
+            Call("AddFileToList", Write("1.txt", "1"));
+            Click("btn_ClearMission_Click");
+            Assert.Empty(Files.Items);
+            Call("AddFileToList", Write("1.txt", "1"));
+            Click("清空所有文件ToolStripMenuItem_Click");
+            Assert.Empty(Files.Items);
+            Call("AddLog", "entry", Model.LogStatus.Normal);
+            Click("btn_ClearLog_Click");
+            Assert.Empty(Log.Items);
+        }
+
+        [Fact]
+        public void DeduplicateFileByFile()
+        {
+            Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\nb\na\n\nc\na\n"));
+            Call("AddFileToList", Write(Path.Combine("in", "two.txt"), "a\nx\nx\n"));
+            UseOutputFolder();
+            Call("DeWorker");
+            Assert.Equal("a\nb\nc\n", Read(Path.Combine("去重的文件", "one.txt")));
+            Assert.Equal("a----➲2\n", Read(Path.Combine("重复的文件", "one.txt")));
+            Assert.Equal("a\nx\n", Read(Path.Combine("去重的文件", "two.txt")));
+            Assert.Equal("x----➲1\n", Read(Path.Combine("重复的文件", "two.txt")));
+            Assert.Contains("共 8/3 条", (string)Log.Items[0]);
+        }
+
+        [Fact]
+        public void DeduplicateMerged()
+        {
+            Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\nb\na\n"));
+            Call("AddFileToList", Write(Path.Combine("in", "two.txt"), "b\nx\n"));
+            UseOutputFolder();
+            Get<CheckBox>("cb_History").Checked = true;
+            Call("DeWorker");
+            string unique = Directory.GetFiles(Path.Combine(dir, "去重的文件")).Single();
+            Assert.Matches(@"^\d{14}\.txt$", Path.GetFileName(unique));
+            Assert.Equal("a\nb\nx\n", Read(unique));
+            Assert.Equal("a----➲1\nb----➲1\n", Read(Directory.GetFiles(Path.Combine(dir, "重复的文件")).Single()));
+        }
+
+        [Fact]
+        public void CompareWithHistoryCountsItsLinesAsRepeatsAndAppendsNewOnes()
+        {
+            string history = Path.Combine(Application.StartupPath, "TXT.txt");
+            File.WriteAllText(history, "a\n");
+            try
+            {
+                Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\nb\nb\n"));
+                UseOutputFolder();
+                Get<CheckBox>("cb_TXT").Checked = true;
+                Call("DeWorker");
+                Assert.Equal("b\n", Read(Path.Combine("去重的文件", "one.txt")));
+                Assert.Equal("a----➲1\nb----➲1\n", Read(Path.Combine("重复的文件", "one.txt")));
+                Assert.Equal("a\nb\n", Read(history));
+            }
+            finally
+            {
+                File.Delete(history);
+            }
+        }
+
+        [Fact]
+        public void StartRefusedWithoutFilesOrOutputs()
+        {
+            UseOutputFolder();
+            Assert.Equal("提示", Answer(() => Click("btn_FilterExec_Click")));
+            Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\na\n"));
+            Get<CheckBox>("cb_Exists").Checked = false;
+            Get<CheckBox>("cb_Dup").Checked = false;
+            Assert.Equal("提示", Answer(() => Click("btn_FilterExec_Click")));
+            Assert.Equal(new[] { "in" }, Directory.GetFileSystemEntries(dir).Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void StopEndsTheRunAndDoesNotCancelTheNext()
+        {
+            Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\na\n"));
+            UseOutputFolder();
+            Click("btn_Stop_Click");
+            Call("DeWorker");
+            Assert.Contains("用户暂停任务", (string)Log.Items[0]);
+            Assert.False(Directory.Exists(Path.Combine(dir, "去重的文件")));
+            Assert.True(Get<ToolStripButton>("btn_FilterExec").Enabled && Get<CheckBox>("cb_Exists").Enabled);
+            Assert.False(Get<ToolStripButton>("btn_Stop").Enabled);
+            Call("DeWorker");
+            Assert.Equal("a\n", Read(Path.Combine("去重的文件", "one.txt")));
+        }
+
+        [Fact]
+        public void LogKeepsNewestFirstCappedAndColouredAndSavesToFile()
+        {
+            string logDir = AppDomain.CurrentDomain.BaseDirectory + "LOG";
+            Get<CheckBox>("cb_SaveLog").Checked = true;
+            try
+            {
+                for (int i = 0; i <= 100; i++) Call("AddLog", "entry " + i, Model.LogStatus.Success);
+                Assert.Equal(Color.Green, Log.ForeColor);
+                Call("AddLog", "failed", Model.LogStatus.Error);
+                Assert.Equal(Color.Red, Log.ForeColor);
+                Assert.Equal(100, Log.Items.Count);
+                Assert.EndsWith("] failed", (string)Log.Items[0]);
+                Assert.EndsWith("] entry 2", (string)Log.Items[99]);
+                string[] saved = File.ReadAllLines(Path.Combine(logDir, DateTime.Now.ToString("yyyyMMdd") + ".txt"));
+                Assert.Equal(102, saved.Length);
+                Assert.Equal((string)Log.Items[0], saved.Last());
+            }
+            finally
+            {
+                Directory.Delete(logDir, true);
+            }
+        }
+
+        [Fact]
+        public void CloseRefusedWhileRunningOtherwiseConfirmed()
+        {
+            Get<ToolStripButton>("btn_FilterExec").Enabled = false;
+            Assert.Equal("提示", Answer(main.Close, "OK"));
+            Assert.False(main.IsDisposed);
+            Get<ToolStripButton>("btn_FilterExec").Enabled = true;
+            Assert.Equal("确认", Answer(main.Close, "Cancel"));
+            Assert.False(main.IsDisposed);
+            Assert.Equal("确认", Answer(main.Close, "OK"));
+            Assert.True(main.IsDisposed);
         }
     }
 }
