@@ -130,6 +130,7 @@ namespace TXTRepeat
                 MessageBox.Show("请选择需要保存美容的路径！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            btn_FilterExec.Enabled = false;
             Thread _t = new Thread(DeWorker);
             _t.IsBackground = true;
             _t.Start();
@@ -143,20 +144,23 @@ namespace TXTRepeat
             try
             {
                 DateTime startTime = DateTime.Now;
-                for (int i = 0; i < menuStrip1.Items.Count; i++)
+                this.Invoke((MethodInvoker)delegate
                 {
-                    menuStrip1.Items[i].Enabled = false;
-                }
-                btn_ClearLog.Enabled = true;
-                btn_Stop.Enabled = true;
-                cb_Exists.Enabled = false;
-                cb_Dup.Enabled = false;
-                cb_SaveLog.Enabled = false;
-                cb_History.Enabled = false;
-                cb_TXT.Enabled = false;
-                rbtn_Current.Enabled = false;
-                rbtn_Custom.Enabled = false;
-                btn_Custom.Enabled = false;
+                    for (int i = 0; i < menuStrip1.Items.Count; i++)
+                    {
+                        menuStrip1.Items[i].Enabled = false;
+                    }
+                    btn_ClearLog.Enabled = true;
+                    btn_Stop.Enabled = true;
+                    cb_Exists.Enabled = false;
+                    cb_Dup.Enabled = false;
+                    cb_SaveLog.Enabled = false;
+                    cb_History.Enabled = false;
+                    cb_TXT.Enabled = false;
+                    rbtn_Current.Enabled = false;
+                    rbtn_Custom.Enabled = false;
+                    btn_Custom.Enabled = false;
+                });
                 // A line counts as repeated when Add returns false. With cb_History off, this set
                 // is cleared after each file, so repeats are found within one file only. With it
                 // on, the set is kept across all files, so they are de-duplicated as one merged
@@ -199,8 +203,12 @@ namespace TXTRepeat
                 {
                     int _AllLine = 0;
                     int _RepeatLine = 0;
-                    string _FileName = lv_Files.Items[i].SubItems[1].Text;
-                    string _FilePath = lv_Files.Items[i].SubItems[2].Text;
+                    string _FileName = null, _FilePath = null;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        _FileName = lv_Files.Items[i].SubItems[1].Text;
+                        _FilePath = lv_Files.Items[i].SubItems[2].Text;
+                    });
                     AddLog("开始处理[" + _FileName + "]请稍候...", LogStatus.Success);
                     //读取
                     using (StreamReader sr = new StreamReader(_FilePath))
@@ -382,26 +390,29 @@ namespace TXTRepeat
             }
             finally
             {
-                for (int i = 0; i < menuStrip1.Items.Count; i++)
+                this.Invoke((MethodInvoker)delegate
                 {
-                    menuStrip1.Items[i].Enabled = true;
-                }
-                // The flag is reset here, so a Stop pressed during this run does not cancel the
-                // next one.
-                GC.Collect();
-                btn_Stop.Enabled = false;
-                cb_Exists.Enabled = true;
-                cb_Dup.Enabled = true;
-                cb_SaveLog.Enabled = true;
-                cb_History.Enabled = true;
-                cb_TXT.Enabled = true;
-                _isStop = false;
-                rbtn_Current.Enabled = true;
-                rbtn_Custom.Enabled = true;
-                if (rbtn_Custom.Checked)
-                {
-                    btn_Custom.Enabled = true;
-                }
+                    for (int i = 0; i < menuStrip1.Items.Count; i++)
+                    {
+                        menuStrip1.Items[i].Enabled = true;
+                    }
+                    // The flag is reset here, so a Stop pressed during this run does not cancel the
+                    // next one.
+                    GC.Collect();
+                    btn_Stop.Enabled = false;
+                    cb_Exists.Enabled = true;
+                    cb_Dup.Enabled = true;
+                    cb_SaveLog.Enabled = true;
+                    cb_History.Enabled = true;
+                    cb_TXT.Enabled = true;
+                    _isStop = false;
+                    rbtn_Current.Enabled = true;
+                    rbtn_Custom.Enabled = true;
+                    if (rbtn_Custom.Checked)
+                    {
+                        btn_Custom.Enabled = true;
+                    }
+                });
                 // This check reads cb_TXT again instead of remembering whether the writer was
                 // opened. It relies on the checkbox having stayed disabled during the run.
                 if (cb_TXT.Checked)

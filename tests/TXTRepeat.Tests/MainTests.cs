@@ -162,7 +162,19 @@ namespace TXTRepeat.Tests
             Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\nb\na\n\nc\na\n"));
             Call("AddFileToList", Write(Path.Combine("in", "two.txt"), "a\nx\nx\n"));
             UseOutputFolder();
-            Call("DeWorker");
+            // Through the button, with .NET's debugger-time check that controls are touched only on their own thread.
+            ToolStripButton start = Get<ToolStripButton>("btn_FilterExec");
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Click("btn_FilterExec_Click");
+                Assert.False(start.Enabled);
+                for (DateTime end = DateTime.Now.AddSeconds(20); !start.Enabled && DateTime.Now < end;) Application.DoEvents();
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
             Assert.Equal("a\nb\nc\n", Read(Path.Combine("去重的文件", "one.txt")));
             Assert.Equal("a----➲2\n", Read(Path.Combine("重复的文件", "one.txt")));
             Assert.Equal("a\nx\n", Read(Path.Combine("去重的文件", "two.txt")));
