@@ -161,10 +161,10 @@ namespace TXTRepeat
                     rbtn_Custom.Enabled = false;
                     btn_Custom.Enabled = false;
                 });
-                // A line counts as repeated when Add returns false. With cb_History off, this set
-                // is cleared after each file, so repeats are found within one file only. With it
-                // on, the set is kept across all files, so they are de-duplicated as one merged
-                // input.
+                // A line counts as repeated when Add returns false. With cb_History and cb_TXT off,
+                // this set is cleared after each file, so repeats are found within one file only.
+                // With cb_History on, the set is kept across all files, so they are de-duplicated
+                // as one merged input. With cb_TXT on, it holds the history and so is kept too.
                 HashSet<string> hs = new HashSet<string>();
                 // Holds only the extra occurrences, because the first sighting of a line goes into
                 // hs and not here. A line that appears 3 times is stored with the value 2.
@@ -190,8 +190,7 @@ namespace TXTRepeat
                         AddLog("读取TXT文件成功,共读入" + hs.Count + "条文件数据", LogStatus.Success);
                     }
                     // Opened in append mode, so each run adds its newly unique lines after the
-                    // existing history. The writer is closed in the finally block only when cb_TXT
-                    // is still checked.
+                    // existing history. The writer is closed in the finally block.
                     _streamWriter = new StreamWriter(root + @"\TXT.txt", true);
                 }
                 if (rbtn_Custom.Checked)
@@ -315,9 +314,11 @@ namespace TXTRepeat
                         }
                         lst_Dup.Clear();
                     }
-                    // The clear happens only in per-file mode. In merged mode, hs must survive so
-                    // that a line seen in an earlier file is a repeat in a later one.
-                    if (!cb_History.Checked)
+                    // The clear happens only in per-file mode without history. In merged mode, hs
+                    // must survive so that a line seen in an earlier file is a repeat in a later
+                    // one; with cb_TXT, every line in hs is history, which every file is checked
+                    // against.
+                    if (!cb_History.Checked && !cb_TXT.Checked)
                     {
                         hs.Clear();
                     }
@@ -413,12 +414,13 @@ namespace TXTRepeat
                         btn_Custom.Enabled = true;
                     }
                 });
-                // This check reads cb_TXT again instead of remembering whether the writer was
-                // opened. It relies on the checkbox having stayed disabled during the run.
-                if (cb_TXT.Checked)
+                // Only a writer that this run opened is flushed and closed; it is then dropped, so
+                // a run that fails before opening its own does not touch the last run's.
+                if (_streamWriter != null)
                 {
                     _streamWriter.Flush();
                     _streamWriter.Close();
+                    _streamWriter = null;
                 }
             }
         }

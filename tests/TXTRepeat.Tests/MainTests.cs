@@ -204,16 +204,25 @@ namespace TXTRepeat.Tests
             try
             {
                 Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\nb\nb\n"));
+                Call("AddFileToList", Write(Path.Combine("in", "two.txt"), "a\nb\nc\n"));
                 UseOutputFolder();
                 Get<CheckBox>("cb_TXT").Checked = true;
                 Call("DeWorker");
                 Assert.Equal("b\n", Read(Path.Combine("去重的文件", "one.txt")));
                 Assert.Equal("a----➲1\nb----➲1\n", Read(Path.Combine("重复的文件", "one.txt")));
-                Assert.Equal("a\nb\n", Read(history));
+                Assert.Equal("c\n", Read(Path.Combine("去重的文件", "two.txt")));
+                Assert.Equal("a----➲1\nb----➲1\n", Read(Path.Combine("重复的文件", "two.txt")));
+                Assert.Equal("a\nb\nc\n", Read(history));
+
+                // A history that cannot be opened ends the run with its error, not a crash.
+                File.Delete(history);
+                Directory.CreateDirectory(history);
+                Call("DeWorker");
+                Assert.DoesNotContain("恭喜你", (string)Log.Items[0]);
             }
             finally
             {
-                File.Delete(history);
+                if (Directory.Exists(history)) Directory.Delete(history); else File.Delete(history);
             }
         }
 
