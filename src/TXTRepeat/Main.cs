@@ -581,7 +581,7 @@ namespace TXTRepeat
                         strA = getAllFiles(strA);
                         if (!strA.Equals(""))
                         {
-                            string[] paths = strA.Split(';');
+                            string[] paths = strA.Split('|');
                             for (int i = 0; i < paths.Length; i++)
                             {
                                 AddFileToList(paths[i]);
@@ -629,8 +629,8 @@ namespace TXTRepeat
                     if (fileExtension.Equals(".txt"))
                     {
                         // The separator is added only between entries, so the result never starts
-                        // or ends with ';'.
-                        sb.Append((sb.Length == 0 ? "" : ";") + a);
+                        // or ends with '|', which no Windows path holds.
+                        sb.Append((sb.Length == 0 ? "" : "|") + a);
                     }
                 }
 
@@ -644,7 +644,7 @@ namespace TXTRepeat
 
                     if (!newFiles.Equals(""))
                     {
-                        sb.Append((sb.Length == 0 ? "" : ";") + newFiles);
+                        sb.Append((sb.Length == 0 ? "" : "|") + newFiles);
                     }
                 }
             }
