@@ -49,7 +49,7 @@ namespace TXTRepeat
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.cb_History = new System.Windows.Forms.CheckBox();
+            this.cb_Merge = new System.Windows.Forms.CheckBox();
             this.cb_SaveLog = new System.Windows.Forms.CheckBox();
             this.cb_Dup = new System.Windows.Forms.CheckBox();
             this.cb_Exists = new System.Windows.Forms.CheckBox();
@@ -336,7 +336,7 @@ namespace TXTRepeat
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.cb_TXT);
-            this.groupBox3.Controls.Add(this.cb_History);
+            this.groupBox3.Controls.Add(this.cb_Merge);
             this.groupBox3.Controls.Add(this.cb_SaveLog);
             this.groupBox3.Controls.Add(this.cb_Dup);
             this.groupBox3.Controls.Add(this.cb_Exists);
@@ -348,15 +348,15 @@ namespace TXTRepeat
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "选项";
             // 
-            // cb_History
+            // cb_Merge
             // 
-            this.cb_History.AutoSize = true;
-            this.cb_History.Location = new System.Drawing.Point(474, 19);
-            this.cb_History.Name = "cb_History";
-            this.cb_History.Size = new System.Drawing.Size(168, 16);
-            this.cb_History.TabIndex = 4;
-            this.cb_History.Text = "所有文件合并后一起去重";
-            this.cb_History.UseVisualStyleBackColor = true;
+            this.cb_Merge.AutoSize = true;
+            this.cb_Merge.Location = new System.Drawing.Point(474, 19);
+            this.cb_Merge.Name = "cb_Merge";
+            this.cb_Merge.Size = new System.Drawing.Size(168, 16);
+            this.cb_Merge.TabIndex = 4;
+            this.cb_Merge.Text = "所有文件合并后一起去重";
+            this.cb_Merge.UseVisualStyleBackColor = true;
             // 
             // cb_SaveLog
             // 
@@ -535,7 +535,7 @@ namespace TXTRepeat
         private System.Windows.Forms.RadioButton rbtn_Current;
         private System.Windows.Forms.CheckBox cb_SaveLog;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
-        private System.Windows.Forms.CheckBox cb_History;
+        private System.Windows.Forms.CheckBox cb_Merge;
         private System.Windows.Forms.CheckBox cb_TXT;
     }
 }

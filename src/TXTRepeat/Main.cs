@@ -155,15 +155,15 @@ namespace TXTRepeat
                     cb_Exists.Enabled = false;
                     cb_Dup.Enabled = false;
                     cb_SaveLog.Enabled = false;
-                    cb_History.Enabled = false;
+                    cb_Merge.Enabled = false;
                     cb_TXT.Enabled = false;
                     rbtn_Current.Enabled = false;
                     rbtn_Custom.Enabled = false;
                     btn_Custom.Enabled = false;
                 });
-                // A line counts as repeated when Add returns false. With cb_History and cb_TXT off,
+                // A line counts as repeated when Add returns false. With cb_Merge and cb_TXT off,
                 // this set is cleared after each file, so repeats are found within one file only.
-                // With cb_History on, the set is kept across all files, so they are de-duplicated
+                // With cb_Merge on, the set is kept across all files, so they are de-duplicated
                 // as one merged input. With cb_TXT on, it holds the history and so is kept too.
                 HashSet<string> hs = new HashSet<string>();
                 // Holds only the extra occurrences, because the first sighting of a line goes into
@@ -266,7 +266,7 @@ namespace TXTRepeat
 
                     tRepeat = tRepeat + _RepeatLine;
                     //写入
-                    if (!cb_History.Checked && cb_Exists.Checked && dctVal.Count > 0)
+                    if (!cb_Merge.Checked && cb_Exists.Checked && dctVal.Count > 0)
                     {
                         if (!Directory.Exists(root + @"\重复的文件"))
                         {
@@ -292,7 +292,7 @@ namespace TXTRepeat
                         // this one's.
                         dctVal.Clear();
                     }
-                    if (!cb_History.Checked && cb_Dup.Checked && lst_Dup.Count > 0)
+                    if (!cb_Merge.Checked && cb_Dup.Checked && lst_Dup.Count > 0)
                     {
                         if (!Directory.Exists(root + @"\去重的文件"))
                         {
@@ -318,7 +318,7 @@ namespace TXTRepeat
                     // must survive so that a line seen in an earlier file is a repeat in a later
                     // one; with cb_TXT, every line in hs is history, which every file is checked
                     // against.
-                    if (!cb_History.Checked && !cb_TXT.Checked)
+                    if (!cb_Merge.Checked && !cb_TXT.Checked)
                     {
                         hs.Clear();
                     }
@@ -328,7 +328,7 @@ namespace TXTRepeat
                 // Merged mode writes one file per output folder after all inputs are read. It is
                 // named by the current time down to the second, so two runs within the same second
                 // would share a name.
-                if (cb_History.Checked)
+                if (cb_Merge.Checked)
                 {
                     if (cb_Exists.Checked && dctVal.Count > 0)
                     {
@@ -404,7 +404,7 @@ namespace TXTRepeat
                     cb_Exists.Enabled = true;
                     cb_Dup.Enabled = true;
                     cb_SaveLog.Enabled = true;
-                    cb_History.Enabled = true;
+                    cb_Merge.Enabled = true;
                     cb_TXT.Enabled = true;
                     _isStop = false;
                     rbtn_Current.Enabled = true;

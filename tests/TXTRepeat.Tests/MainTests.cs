@@ -188,7 +188,7 @@ namespace TXTRepeat.Tests
             Call("AddFileToList", Write(Path.Combine("in", "one.txt"), "a\nb\na\n"));
             Call("AddFileToList", Write(Path.Combine("in", "two.txt"), "b\nx\n"));
             UseOutputFolder();
-            Get<CheckBox>("cb_History").Checked = true;
+            Get<CheckBox>("cb_Merge").Checked = true;
             Call("DeWorker");
             string unique = Directory.GetFiles(Path.Combine(dir, "去重的文件")).Single();
             Assert.Matches(@"^\d{14}\.txt$", Path.GetFileName(unique));
