@@ -17,7 +17,7 @@ namespace TXTRepeat
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Main));
-            this.menuStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.btn_FilterExec = new System.Windows.Forms.ToolStripButton();
             this.btn_Stop = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -59,7 +59,7 @@ namespace TXTRepeat
             this.rbtn_Custom = new System.Windows.Forms.RadioButton();
             this.rbtn_Current = new System.Windows.Forms.RadioButton();
             this.cb_TXT = new System.Windows.Forms.CheckBox();
-            this.menuStrip1.SuspendLayout();
+            this.toolStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -68,10 +68,10 @@ namespace TXTRepeat
             this.groupBox4.SuspendLayout();
             this.SuspendLayout();
             // 
-            // menuStrip1
+            // toolStrip1
             // 
-            this.menuStrip1.ImageScalingSize = new System.Drawing.Size(32, 32);
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStrip1.ImageScalingSize = new System.Drawing.Size(32, 32);
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btn_FilterExec,
             this.btn_Stop,
             this.toolStripSeparator1,
@@ -86,11 +86,11 @@ namespace TXTRepeat
             this.toolStripSeparator4,
             this.btn_Close,
             this.toolStripSeparator5});
-            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-            this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(834, 56);
-            this.menuStrip1.TabIndex = 0;
-            this.menuStrip1.Text = "menuStrip1";
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(834, 56);
+            this.toolStrip1.TabIndex = 0;
+            this.toolStrip1.Text = "toolStrip1";
             // 
             // btn_FilterExec
             // 
@@ -125,7 +125,7 @@ namespace TXTRepeat
             this.btn_OpenFile.Size = new System.Drawing.Size(60, 53);
             this.btn_OpenFile.Text = "打开文件";
             this.btn_OpenFile.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btn_OpenFile.Click += new System.EventHandler(this.openFileToolStripMenuItem_Click);
+            this.btn_OpenFile.Click += new System.EventHandler(this.btn_OpenFile_Click);
             // 
             // btn_Del
             // 
@@ -470,7 +470,7 @@ namespace TXTRepeat
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.statusStrip1);
-            this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.toolStrip1);
             this.HelpButton = true;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -479,9 +479,9 @@ namespace TXTRepeat
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TXT文本去重工具";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);
-            this.Load += new System.EventHandler(this.OnLoad);
-            this.menuStrip1.ResumeLayout(false);
-            this.menuStrip1.PerformLayout();
+            this.Load += new System.EventHandler(this.Main_Load);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.groupBox1.ResumeLayout(false);
@@ -495,7 +495,7 @@ namespace TXTRepeat
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.ToolStrip menuStrip1;
+        private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton btn_FilterExec;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;

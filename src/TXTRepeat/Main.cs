@@ -28,7 +28,7 @@ namespace TXTRepeat
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void openFileToolStripMenuItem_Click(object sender, EventArgs e)
+        private void btn_OpenFile_Click(object sender, EventArgs e)
         {
             OpFile();
         }
@@ -53,7 +53,7 @@ namespace TXTRepeat
             return rtn;
         }
 
-        private void OnLoad(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             lv_Files.GridLines = true;
             lv_Files.View = View.Details;
@@ -123,7 +123,7 @@ namespace TXTRepeat
                 MessageBox.Show("请选择去重后的文件不存在或者去重后的文件已存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // Only the custom-path mode needs a non-empty path. OnLoad fills it with the desktop
+            // Only the custom-path mode needs a non-empty path. Main_Load fills it with the desktop
             // by default.
             if (rbtn_Custom.Checked && string.IsNullOrEmpty(tb_CustomPath.Text))
             {
@@ -146,9 +146,9 @@ namespace TXTRepeat
                 DateTime startTime = DateTime.Now;
                 this.Invoke((MethodInvoker)delegate
                 {
-                    for (int i = 0; i < menuStrip1.Items.Count; i++)
+                    for (int i = 0; i < toolStrip1.Items.Count; i++)
                     {
-                        menuStrip1.Items[i].Enabled = false;
+                        toolStrip1.Items[i].Enabled = false;
                     }
                     btn_ClearLog.Enabled = true;
                     btn_Stop.Enabled = true;
@@ -393,9 +393,9 @@ namespace TXTRepeat
             {
                 this.Invoke((MethodInvoker)delegate
                 {
-                    for (int i = 0; i < menuStrip1.Items.Count; i++)
+                    for (int i = 0; i < toolStrip1.Items.Count; i++)
                     {
-                        menuStrip1.Items[i].Enabled = true;
+                        toolStrip1.Items[i].Enabled = true;
                     }
                     // The flag is reset here, so a Stop pressed during this run does not cancel the
                     // next one.
