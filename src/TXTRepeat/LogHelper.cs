@@ -1,12 +1,6 @@
 using System;
 using System.Text;
-
 using System.IO;
-using System.Windows.Forms;
-
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Contexts;
-using System.Runtime.Remoting.Lifetime;
 
 namespace TXTRepeat
 {

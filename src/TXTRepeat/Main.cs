@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using System.Drawing;
-using System.Security.Cryptography;
 using TXTRepeat.Model;
 
 namespace TXTRepeat
@@ -397,8 +396,6 @@ namespace TXTRepeat
                     {
                         toolStrip1.Items[i].Enabled = true;
                     }
-                    // The flag is reset here, so a Stop pressed during this run does not cancel the
-                    // next one.
                     GC.Collect();
                     btn_Stop.Enabled = false;
                     cb_Exists.Enabled = true;
@@ -406,6 +403,8 @@ namespace TXTRepeat
                     cb_SaveLog.Enabled = true;
                     cb_Merge.Enabled = true;
                     cb_TXT.Enabled = true;
+                    // The flag is reset here, so a Stop pressed during this run does not cancel the
+                    // next one.
                     _isStop = false;
                     rbtn_Current.Enabled = true;
                     rbtn_Custom.Enabled = true;
