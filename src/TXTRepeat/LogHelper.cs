@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.IO;
 
 namespace TXTRepeat
@@ -21,9 +20,6 @@ namespace TXTRepeat
             DateTime dtNow = DateTime.Now;
             // The name is taken from local time, e.g. 20240315.txt.
             string strFileName = strPath + dtNow.ToString("yyyyMMdd") + ".txt";
-            StringBuilder strBuilderMessage = new StringBuilder();
-            strBuilderMessage.Append(strMessage);
-
             StreamWriter swLog;
             if (!File.Exists(strFileName))
             {
@@ -33,7 +29,7 @@ namespace TXTRepeat
             {
                 swLog = File.AppendText(strFileName);
             }
-            swLog.WriteLine(strBuilderMessage.ToString());
+            swLog.WriteLine(strMessage);
             // Closing flushes the line and releases the file, so the next call can open it again.
             swLog.Close();
         }

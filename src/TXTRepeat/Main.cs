@@ -343,7 +343,7 @@ namespace TXTRepeat
                             {
                                 if (_isStop)
                                 {
-                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " " + "去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
+                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
                                     return;
                                 }
                                 sw.WriteLine(item.Key + "----➲" + item.Value);
@@ -365,7 +365,7 @@ namespace TXTRepeat
                             {
                                 if (_isStop)
                                 {
-                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " " + "去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
+                                    AddLog("用户暂停任务！，执行了 " + tAll + "/" + tRepeat + " 去重后耗时:" + DateTime.Now.Subtract(startTime).TotalMilliseconds.ToString("0.0000") + "毫秒.", LogStatus.Error);
                                     return;
                                 }
                                 sw.WriteLine(item);
@@ -491,25 +491,23 @@ namespace TXTRepeat
         public static string CountSize(long Size)
         {
             String sReturn = "";
-            long DataSize = 0;
-            DataSize = Size;
-            if (DataSize < 1024.00)
+            if (Size < 1024.00)
             {
-                sReturn = DataSize.ToString("0.00") + " Bytes";
+                sReturn = Size.ToString("0.00") + " Bytes";
             }
-            else if (DataSize >= 1024.00 && DataSize < 1048576)
+            else if (Size >= 1024.00 && Size < 1048576)
             {
-                double i = Convert.ToDouble(DataSize / 1024.00);
+                double i = Size / 1024.00;
                 sReturn = i.ToString("0.00") + " KB";
             }
-            else if (DataSize >= 1048576 && DataSize < 1073741824)
+            else if (Size >= 1048576 && Size < 1073741824)
             {
-                double i = Convert.ToDouble(DataSize / 1024.00 / 1024.00);
+                double i = Size / 1024.00 / 1024.00;
                 sReturn = i.ToString("0.00") + " MB";
             }
-            else if (DataSize >= 1073741824)
+            else if (Size >= 1073741824)
             {
-                sReturn = Convert.ToDouble(DataSize / 1024.00 / 1024.00 / 1024.00).ToString("0.00") + " GB";
+                sReturn = (Size / 1024.00 / 1024.00 / 1024.00).ToString("0.00") + " GB";
             }
             return (sReturn);
         }
@@ -567,9 +565,8 @@ namespace TXTRepeat
         {
             try
             {
-                object t = e.Data.GetData(DataFormats.FileDrop);
-                var Adaray = (Array)t;
-                foreach (var a in Adaray)
+                var dropped = (Array)e.Data.GetData(DataFormats.FileDrop);
+                foreach (var a in dropped)
                 {
                     string strA = a.ToString();
                     FileInfo thisInfo = new FileInfo(strA);
@@ -664,8 +661,8 @@ namespace TXTRepeat
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 string selectPath = folderBrowserDialog1.SelectedPath;
-                System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(selectPath);
-                System.IO.FileInfo[] files = dirInfo.GetFiles();
+                DirectoryInfo dirInfo = new DirectoryInfo(selectPath);
+                FileInfo[] files = dirInfo.GetFiles();
                 foreach (var f in files)
                 {
                     AddFileToList(f.FullName);
